@@ -21,7 +21,7 @@ namespace DotSpatialView
             WebClient c = new WebClient();
             try
             {
-                string response = c.DownloadString("http://203.0.113.10:8080/geoserver/ows?service=wps&version=1.0.0&request=GetCapabilities");
+                string response = c.DownloadString(Properties.Settings.Default.WpsServerUrl + "?service=wps&version=1.0.0&request=GetCapabilities");
                 XmlDocument doc = new XmlDocument();
                 // A null resolver keeps the parser from fetching DTDs or entities that the server
                 // response refers to.
@@ -62,7 +62,7 @@ namespace DotSpatialView
             {
                 // SelectedItem is null when the selection is cleared, and the catch below shows
                 // the resulting exception.
-                string response = c.DownloadString("http://203.0.113.10:8080/geoserver/ows?service=wps&version=1.0.0&request=DescribeProcess&Identifier=" + cmbProcesses.SelectedItem.ToString());
+                string response = c.DownloadString(Properties.Settings.Default.WpsServerUrl + "?service=wps&version=1.0.0&request=DescribeProcess&Identifier=" + cmbProcesses.SelectedItem.ToString());
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.LoadXml(response);

@@ -12,5 +12,14 @@ namespace DotSpatialView.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8080/geoserver/ows")]
+        public string WpsServerUrl {
+            get {
+                return ((string)(this["WpsServerUrl"]));
+            }
+        }
     }
 }
