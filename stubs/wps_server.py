@@ -1,5 +1,5 @@
 """Stand-in for the WPS 1.0.0 server (GeoServer's /geoserver/ows) that frmProcess talks to.
-Not part of the program: PyWPS answers the requests for two small processes on 127.0.0.1.
+Not part of the program: PyWPS answers the requests for two small processes on 127.0.0.1, at any path.
 Run: /usr/bin/python3 stubs/wps_server.py [port]   (port 8080 unless given)"""
 import sys
 from wsgiref.simple_server import make_server
@@ -25,11 +25,4 @@ service = Service([
 ])
 
 
-def app(environ, start_response):
-    if environ['PATH_INFO'] != '/geoserver/ows':
-        start_response('404 Not Found', [('Content-Type', 'text/plain')])
-        return [b'Not found']
-    return service(environ, start_response)
-
-
-make_server('127.0.0.1', int(sys.argv[1]) if len(sys.argv) > 1 else 8080, app).serve_forever()
+make_server('127.0.0.1', int(sys.argv[1]) if len(sys.argv) > 1 else 8080, service).serve_forever()
