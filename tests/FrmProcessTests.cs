@@ -81,8 +81,8 @@ namespace DotSpatialView.Tests
             Connect();
             Assert.Null(Dialog(() => processes.SelectedIndex = 1));
             Assert.Equal(new[] { "say_hello", "add" }, processes.Items.Cast<string>());
-            lock (server.Log)
-                Assert.Contains("request=DescribeProcess&Identifier=add HTTP", server.Log.ToString());
+            // The stand-in logs a request after it has answered it.
+            Assert.True(SpinWait.SpinUntil(() => { lock (server.Log) return server.Log.ToString().Contains("request=DescribeProcess&Identifier=add HTTP"); }, 5000));
         }
 
         [Fact]
