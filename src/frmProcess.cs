@@ -18,7 +18,7 @@ namespace DotSpatialView
 
         private void btnCapabilities_Click(object sender, EventArgs e)
         {
-            WebClient c = new WebClient();
+            using (WebClient c = new WebClient())
             try
             {
                 string response = c.DownloadString(Properties.Settings.Default.WpsServerUrl + "?service=wps&version=1.0.0&request=GetCapabilities");
@@ -35,6 +35,7 @@ namespace DotSpatialView
                 nsmgr.AddNamespace("ows", "http://www.opengis.net/ows/1.1");
 
                 XmlNodeList processes = doc.SelectNodes("//wps:Process", nsmgr);
+                cmbProcesses.Items.Clear();
                 foreach (XmlNode processNode in processes)
                 {
                     // If a Process has no Identifier, this is null and InnerText throws, which the
@@ -57,7 +58,7 @@ namespace DotSpatialView
 
         private void cmbProcesses_SelectedIndexChanged(object sender, EventArgs e)
         {
-            WebClient c = new WebClient();
+            using (WebClient c = new WebClient())
             try
             {
                 // SelectedItem is null when the selection is cleared, and the catch below shows
@@ -71,11 +72,15 @@ namespace DotSpatialView
                 nsmgr.AddNamespace("wps", "http://www.opengis.net/wps/1.0.0");
                 nsmgr.AddNamespace("ows", "http://www.opengis.net/ows/1.1");
 
-                XmlNodeList processes = doc.SelectNodes("//wps:Process", nsmgr);
+                // A DescribeProcess answer holds unqualified ProcessDescription elements; each is
+                // shown as its title followed by the identifiers of its inputs.
+                XmlNodeList processes = doc.SelectNodes("//ProcessDescription", nsmgr);
                 foreach (XmlNode processNode in processes)
                 {
-                    XmlNode processIdentifierNode = processNode.SelectSingleNode("ows:Identifier", nsmgr);
-                    cmbProcesses.Items.Add(processIdentifierNode.InnerText);
+                    string description = processNode.SelectSingleNode("ows:Title", nsmgr).InnerText;
+                    foreach (XmlNode inputIdentifierNode in processNode.SelectNodes("DataInputs/Input/ows:Identifier", nsmgr))
+                        description += Environment.NewLine + inputIdentifierNode.InnerText;
+                    MessageBox.Show(description);
                 }
             }
             catch (Exception ex)

@@ -76,10 +76,11 @@ namespace DotSpatialView.Tests
         }
 
         [Fact]
-        public void SelectingAProcessSendsItsDescribeProcess()
+        public void SelectingAProcessShowsItsDescription()
         {
             Connect();
-            Assert.Null(Dialog(() => processes.SelectedIndex = 1));
+            // The description shows the process's title and its inputs, and the list stays as it was.
+            Assert.Equal(string.Join(Environment.NewLine, "Add two numbers", "a", "b"), Dialog(() => processes.SelectedIndex = 1));
             Assert.Equal(new[] { "say_hello", "add" }, processes.Items.Cast<string>());
             // The stand-in logs a request after it has answered it.
             Assert.True(SpinWait.SpinUntil(() => { lock (server.Log) return server.Log.ToString().Contains("request=DescribeProcess&Identifier=add HTTP"); }, 5000));
