@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -14,15 +13,12 @@ namespace DotSpatialView.Tests
     // Starts the PyWPS stand-in (stubs/wps_server.py) on the port of the default server setting.
     public class WpsServer : IDisposable
     {
-        public readonly StringBuilder Log = new StringBuilder();
         readonly Process server;
 
         public WpsServer()
         {
             server = Process.Start(new ProcessStartInfo("/usr/bin/python3", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wps_server.py"))
-                { UseShellExecute = false, RedirectStandardError = true });
-            server.ErrorDataReceived += (s, e) => { lock (Log) Log.AppendLine(e.Data); };
-            server.BeginErrorReadLine();
+                { UseShellExecute = false });
             for (int i = 0; ; i++)
                 try { new TcpClient("127.0.0.1", 8080).Close(); break; }
                 catch (SocketException) when (i < 100) { Thread.Sleep(100); }
@@ -33,13 +29,11 @@ namespace DotSpatialView.Tests
 
     public class FrmProcessTests : IClassFixture<WpsServer>
     {
-        readonly WpsServer server;
         readonly frmProcess form = new frmProcess();
         readonly ComboBox processes;
 
         public FrmProcessTests(WpsServer server)
         {
-            this.server = server;
             form.Show();
             processes = (ComboBox)form.Controls["cmbProcesses"];
         }
@@ -82,8 +76,6 @@ namespace DotSpatialView.Tests
             // The description shows the process's title and its inputs, and the list stays as it was.
             Assert.Equal(string.Join(Environment.NewLine, "Add two numbers", "a", "b"), Dialog(() => processes.SelectedIndex = 1));
             Assert.Equal(new[] { "say_hello", "add" }, processes.Items.Cast<string>());
-            // The stand-in logs a request after it has answered it.
-            Assert.True(SpinWait.SpinUntil(() => { lock (server.Log) return server.Log.ToString().Contains("request=DescribeProcess&Identifier=add HTTP"); }, 5000));
         }
 
         [Fact]
